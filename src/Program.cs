@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace xml_parsing
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            FileStream reader = new FileStream("../xml-files/12.csv", FileMode.Open);
+            StreamReader stream = new StreamReader((Stream)reader);
+
+            string[] row = { Environment.NewLine };
+
+            string full_csv_string = stream.ReadToEnd();
+            // Blank lines are dropped, so row indices count only non-empty lines.
+            string[] csv_rows = full_csv_string.Split(row, StringSplitOptions.RemoveEmptyEntries);
+
+            char delimiter = ';';
+
+            List<string[]> levels = new List<string[]>();
+
+            foreach (string child in csv_rows)
+            {
+                string row_level = child;
+
+                // Empty fields between adjacent semicolons are kept, so column positions stay
+                // aligned.
+                string[] cur = row_level.Split(delimiter);
+
+                levels.Add(cur);
+            }
+
+            Category category = new Category();
+
+            // The walk starts at row 1 because row 0 has no row above it to compare with.
+            category.GetAndPrintNewCategory(levels, 1, 0);
+
+            stream.Close();
+
+            Console.ReadLine();
+        }
+    }
+}
