@@ -11,7 +11,7 @@ namespace xml_parsing
             FileStream reader = new FileStream("../xml-files/12.csv", FileMode.Open);
             StreamReader stream = new StreamReader((Stream)reader);
 
-            string[] row = { Environment.NewLine };
+            string[] row = { "\r\n", "\n" };
 
             string full_csv_string = stream.ReadToEnd();
             // Blank lines are dropped, so row indices count only non-empty lines.

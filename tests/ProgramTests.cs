@@ -13,7 +13,7 @@ namespace xml_parsing
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(Path.Combine(root, "xml-files"));
             Directory.CreateDirectory(Path.Combine(root, "src"));
-            File.WriteAllText(Path.Combine(root, "xml-files", "12.csv"), "a;b\nx;y\n\nx;\n");
+            File.WriteAllText(Path.Combine(root, "xml-files", "12.csv"), "a;b\nx;y\n\nx;\nx;;z\n");
 
             string before = Directory.GetCurrentDirectory();
             StringWriter output = new StringWriter();
@@ -34,9 +34,9 @@ namespace xml_parsing
             string used = "Категория уже использована!";
             string[] expected =
             {
-                "1 0", made, "1 1", made, "1 1", "2 1", made, "2 1", "1 0",
-                "1 1", made, "1 1",
+                "1 0", made, "1 1", made, "1 1", "1 0",
                 "2 0", used, "2 0", "2 1", made, "2 1",
+                "3 0", used, "3 0", "3 1", used, "3 1", "3 2", made, "3 2",
             };
             Assert.Equal(string.Join(Environment.NewLine, expected) + Environment.NewLine, output.ToString());
         }
