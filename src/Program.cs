@@ -9,7 +9,7 @@ namespace xml_parsing
         static void Main(string[] args)
         {
             FileStream reader = new FileStream("../xml-files/12.csv", FileMode.Open);
-            StreamReader stream = new StreamReader((Stream)reader);
+            StreamReader stream = new StreamReader(reader);
 
             string[] row = { "\r\n", "\n" };
 
