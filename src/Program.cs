@@ -21,10 +21,8 @@ namespace xml_parsing
 
             List<string[]> levels = new List<string[]>();
 
-            foreach (string child in csv_rows)
+            foreach (string row_level in csv_rows)
             {
-                string row_level = child;
-
                 // Empty fields between adjacent semicolons are kept, so column positions stay
                 // aligned.
                 string[] cur = row_level.Split(delimiter);
