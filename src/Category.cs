@@ -21,8 +21,7 @@ namespace xml_parsing
                     {
                         Console.WriteLine("Создание класса для категории!", p, g);
                         Category category = new Category();
-                        // The recursive walk stays on row p and continues from the next column, so
-                        // this row ends here.
+                        // The recursive walk stays on row p and continues from the next column.
                         category.GetAndPrintNewCategory(Categories, p, g+1);
                         Console.WriteLine("{0} {1}", p, g);
                         break;
