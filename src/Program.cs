@@ -11,11 +11,11 @@ namespace xml_parsing
             FileStream reader = new FileStream("../xml-files/12.csv", FileMode.Open);
             StreamReader stream = new StreamReader(reader);
 
-            string[] row = { "\r\n", "\n" };
+            string[] row_delimiters = { "\r\n", "\n" };
 
             string full_csv_string = stream.ReadToEnd();
             // Blank lines are dropped, so row indices count only non-empty lines.
-            string[] csv_rows = full_csv_string.Split(row, StringSplitOptions.RemoveEmptyEntries);
+            string[] csv_rows = full_csv_string.Split(row_delimiters, StringSplitOptions.RemoveEmptyEntries);
 
             char delimiter = ';';
 
